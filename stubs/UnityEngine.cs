@@ -44,7 +44,7 @@ namespace UnityEngine
         public static void Step()
         {
             Time.time += Time.deltaTime;
-            foreach (Component component in GameObject.components.Where(c => c.gameObject.activeSelf).ToList())
+            foreach (Component component in GameObject.components.Where(c => c.gameObject.activeSelf))
             {
                 component.GetType().GetMethod("FixedUpdate", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, null);
             }
