@@ -15,21 +15,19 @@ public class Scores : MonoBehaviour
     public void increase()
     {
        
-        GameController g = game.GetComponent<GameController>();
-
-        if (g.gamestart)
+        if (game.GetComponent<GameController>().gamestart)
         {
             if (player == 1)
             {
                 score1 += 1;
-                score1Text.text = "Score 1 : " + Mathf.RoundToInt(score1);
+                score1Text.text = "Score 1 : " + score1;
 
             }
 
             if (player == 2)
             {
                 score2 += 1;
-                score2Text.text = "Score 2 : " + Mathf.RoundToInt(score2);
+                score2Text.text = "Score 2 : " + score2;
             }
         }
        

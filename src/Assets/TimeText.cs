@@ -8,8 +8,6 @@ public class TimeText : MonoBehaviour
 
     private void FixedUpdate()
     {
-        float m = gameeee.GetComponent<GameController>().timeLeft;
-
-        timeeText.text = "Time : " + Mathf.RoundToInt(m);
+        timeeText.text = "Time : " + Mathf.RoundToInt(gameeee.timeLeft);
     }
 }
