@@ -52,7 +52,7 @@ public class GameController : MonoBehaviour
                     Winner.text = "   Draw!";
                 }
 
-                StartCoroutine(timer());
+                StartCoroutine(showResult());
                 gamestart = false;
 
                 sound.Stop();
@@ -64,10 +64,10 @@ public class GameController : MonoBehaviour
     
     public void GameStart()
     {
-        StartCoroutine(timer2());
+        StartCoroutine(startRound());
     }
 
-    IEnumerator timer()
+    IEnumerator showResult()
     {
         yield return new WaitForSeconds(0.5f);
         WinnerObject.SetActive(true);
@@ -75,7 +75,7 @@ public class GameController : MonoBehaviour
         Restart.SetActive(true);
     }
 
-    IEnumerator timer2()
+    IEnumerator startRound()
     {
         yield return new WaitForSeconds(0.3f);
         StartButton.SetActive(false);
